@@ -4,6 +4,7 @@ using System.Text;
 using System.IO;
 using System.Drawing.Imaging;
 using System.Collections;
+using SOALEditor;
 
 /// <summary>
 /// Holds one texture file: a "GCIX" header followed by a "GVRT" chunk whose width and height are

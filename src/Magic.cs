@@ -1,4 +1,5 @@
 using System.Text;
+using SOALEditor;
 
 public class Magic : GameItem
 {

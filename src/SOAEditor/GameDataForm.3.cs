@@ -1,8 +1,8 @@
-using SOAEditor.Properties;
 using System;
 using System.Text;
 using System.Drawing;
 using System.Windows.Forms;
+using SOALEditor;
 
 
 namespace SOAEditor
@@ -295,7 +295,7 @@ namespace SOAEditor
                 case MagicEffect.ProtectAndCounter: itemEffect.SelectedIndex = 26; break;
                 case MagicEffect.MagicBlock: itemEffect.SelectedIndex = 21; break;
                 case MagicEffect.RestoreMP: itemEffect.SelectedIndex = 23; break;
-                case MagicEffect.Regen: itemEffect.SelectedIndex = 19; break;
+                case MagicEffect.Regen: itemEffect.SelectedIndex = 18; break;
                 case MagicEffect.ReviveAndRestoreMaxHP: itemEffect.SelectedIndex = 27; break;
                 case MagicEffect.DoubleSPRegen: itemEffect.SelectedIndex = 22; break;
                 case MagicEffect.ReducePhysicalDamage: itemEffect.SelectedIndex = 1; break;

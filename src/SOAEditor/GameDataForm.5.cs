@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Text;
+using SOALEditor;
 
 namespace SOAEditor
 {
@@ -483,6 +484,8 @@ namespace SOAEditor
                 // A fresh builder replaces desc each time, so a shorter text leaves no tail from
                 // the previous one.
                 gameItem.desc = new StringBuilder(s);
+                gameItem.descLen = s.Length - newLines;
+                gameItem.isDirty = true;
                 // Pads with '\0' to maxLen + newLines characters in all, which is exactly maxLen
                 // once each "\r\n" counts as one. In the example above that is 5 + 6 = 11.
                 // Accepted text uses at most maxLen - 1 counted characters, so at least one '\0'
@@ -514,6 +517,7 @@ namespace SOAEditor
             }
             // displayName keeps the full string, and name holds its byte form.
             gameItem.displayName = s;
+            gameItem.isDirty = true;
             for (int i = 0; i < s.Length; ++i)
             {
                 // Each char is narrowed to its low 8 bits, so characters above U+00FF do not
@@ -1005,7 +1009,7 @@ namespace SOAEditor
                     _BinFile.items[_itemIndex].dealsDamage = 0;
                     break;
                 case 28: 
-                    _BinFile.items[_itemIndex].effect = MagicEffect.ReviveAndRestoreMaxHP;
+                    _BinFile.items[_itemIndex].effect = MagicEffect.RestoreAllPartyHPAndMP;
                     _BinFile.items[_itemIndex].dealsDamage = 0;
                     break;
                 case 29: 

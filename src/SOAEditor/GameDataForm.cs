@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using SOAPatcher.Objects;
-using SOAPatcher;
 
 namespace SOAEditor
 {

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using SOALEditor;
 
 namespace SOAEditor
 {
@@ -351,7 +352,7 @@ namespace SOAEditor
 
                     Bitmap bitmap = this.BitmapFileToBitmap(tmpBmp);
 
-                    bitmap.Save(fileName, System.Drawing.Imaging.ImageFormat.Bmp);
+                    bitmap.Save(fileName.Replace('\\', Path.DirectorySeparatorChar), System.Drawing.Imaging.ImageFormat.Bmp);
                 }
             }
             else if (pngOption.Checked)
@@ -369,7 +370,7 @@ namespace SOAEditor
 
                     Bitmap bitmap = this.BitmapFileToBitmap(tmpBmp);
 
-                    bitmap.Save(fileName, System.Drawing.Imaging.ImageFormat.Png);
+                    bitmap.Save(fileName.Replace('\\', Path.DirectorySeparatorChar), System.Drawing.Imaging.ImageFormat.Png);
                 }
             }
             else if (tiffOption.Checked)
@@ -387,7 +388,7 @@ namespace SOAEditor
 
                     Bitmap bitmap = this.BitmapFileToBitmap(tmpBmp);
 
-                    bitmap.Save(fileName, System.Drawing.Imaging.ImageFormat.Tiff);
+                    bitmap.Save(fileName.Replace('\\', Path.DirectorySeparatorChar), System.Drawing.Imaging.ImageFormat.Tiff);
                 }
             }
             else if (jpegOption.Checked)
@@ -405,7 +406,7 @@ namespace SOAEditor
 
                     Bitmap bitmap = this.BitmapFileToBitmap(tmpBmp);
 
-                    bitmap.Save(fileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    bitmap.Save(fileName.Replace('\\', Path.DirectorySeparatorChar), System.Drawing.Imaging.ImageFormat.Jpeg);
                 }
             }
             else if (gifOption.Checked)
@@ -423,7 +424,7 @@ namespace SOAEditor
 
                     Bitmap bitmap = this.BitmapFileToBitmap(tmpBmp);
 
-                    bitmap.Save(fileName, System.Drawing.Imaging.ImageFormat.Gif);
+                    bitmap.Save(fileName.Replace('\\', Path.DirectorySeparatorChar), System.Drawing.Imaging.ImageFormat.Gif);
                 }
             }
 
