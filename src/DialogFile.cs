@@ -68,12 +68,12 @@ public class DialogFile
          if (data[i] == 0 && i > start)
          {
             string link = Encoding.ASCII.GetString(data, start, i - start);
-            string extension = Path.GetExtension(link).ToLower();
-            if (extension == ".sct")
+            string lower = link.ToLower();
+            if (lower.EndsWith(".sct"))
                sctFileLinks[link] = start;
-            else if (extension == ".mld" || extension == ".mll" || extension == ".mlk" || extension == ".sml")
+            else if (lower.EndsWith(".mld") || lower.EndsWith(".mll") || lower.EndsWith(".mlk") || lower.EndsWith(".sml"))
                mldFileLinks[link] = start;
-            else if (extension == ".adx")
+            else if (lower.EndsWith(".adx"))
                soundFileLinks[link] = start;
          }
          start = i + 1;
