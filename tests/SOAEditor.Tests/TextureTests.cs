@@ -101,6 +101,9 @@ namespace SOAEditor.Tests
                 Assert.True(gvr.LoadFromFile(gvrPath));
                 Assert.Equal(GVRTextureType.Rgb5a3, gvr.textureType);
                 Assert.Equal(TestFiles.Filled(128, 0xFC, 0x00), gvr.pixelData);
+                form = Open(main, gvrPath);
+                Assert.Equal("Name: 0.gvr|Width: 8|Height: 8|Pixel format: Rgb5a3|Type: Rgb5a3|", Labels(form));
+                Assert.Equal(Red, Pixel(form, 0, 0));
             }
         }
 
