@@ -12,6 +12,14 @@ namespace SOAEditor.Tests
     /// </summary>
     static class Ui
     {
+        static Ui()
+        {
+            // Mono's file dialogs start in the folder saved by their last use, or in ~/Desktop when that
+            // folder is gone, and refuse every answer while they stand in a folder that does not exist.
+            typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue")
+                .Invoke(null, new object[] { "FileDialog", "LastFolder", Environment.CurrentDirectory });
+        }
+
         public static SOALEditor Start()
         {
             SOALEditor main = new SOALEditor();
@@ -57,7 +65,8 @@ namespace SOAEditor.Tests
         /// <summary>
         /// Runs action and answers, in turn, each modal window it opens: a file dialog takes the next
         /// answer as "path" or "path|filterIndex" (no answer left cancels it), a folder dialog takes a
-        /// folder, and a message box is closed. Returns the texts of the message boxes.
+        /// folder, and a message box, even one a dialog opened, is closed first. Returns the texts of the
+        /// message boxes.
         /// </summary>
         public static List<string> Run(Action action, params string[] answers)
         {
@@ -69,33 +78,38 @@ namespace SOAEditor.Tests
             {
                 foreach (Form open in Application.OpenForms)
                 {
-                    FieldInfo ownerField = open.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
-                    object owner = ownerField == null ? null : ownerField.GetValue(open);
-                    if (owner is FileDialog)
-                    {
-                        if (queue.Count == 0)
-                        {
-                            Get<Button>(owner, "cancelButton").PerformClick();
-                            return;
-                        }
-                        string[] answer = queue.Dequeue().Split('|');
-                        if (answer.Length > 1)
-                            Get<ComboBox>(owner, "fileTypeComboBox").SelectedIndex = int.Parse(answer[1]) - 1;
-                        Get<ComboBox>(owner, "fileNameComboBox").Text = answer[0];
-                        Get<Button>(owner, "openSaveButton").PerformClick();
-                        return;
-                    }
-                    if (owner is FolderBrowserDialog)
-                    {
-                        ((FolderBrowserDialog)owner).SelectedPath = queue.Dequeue();
-                        Get<Button>(owner, "okButton").PerformClick();
-                        return;
-                    }
                     FieldInfo textField = open.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     if (textField != null)
                     {
                         messages.Add((string)textField.GetValue(open));
                         open.Close();
+                        return;
+                    }
+                }
+                foreach (Form open in Application.OpenForms)
+                {
+                    FieldInfo ownerField = open.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
+                    object owner = ownerField == null ? null : ownerField.GetValue(open);
+                    // Mono fires no Tick while this one runs, so the clicks are posted: a message box
+                    // that a dialog opens on its click is then closed by a later Tick.
+                    if (owner is FileDialog)
+                    {
+                        string button = "cancelButton";
+                        if (queue.Count > 0)
+                        {
+                            string[] answer = queue.Dequeue().Split('|');
+                            if (answer.Length > 1)
+                                Get<ComboBox>(owner, "fileTypeComboBox").SelectedIndex = int.Parse(answer[1]) - 1;
+                            Get<ComboBox>(owner, "fileNameComboBox").Text = answer[0];
+                            button = "openSaveButton";
+                        }
+                        open.BeginInvoke(new MethodInvoker(Get<Button>(owner, button).PerformClick));
+                        return;
+                    }
+                    if (owner is FolderBrowserDialog)
+                    {
+                        ((FolderBrowserDialog)owner).SelectedPath = queue.Dequeue();
+                        open.BeginInvoke(new MethodInvoker(Get<Button>(owner, "okButton").PerformClick));
                         return;
                     }
                 }
