@@ -97,10 +97,10 @@ public class GVRImage
   public void PreprocessPixelData()
   {
     int ptr = 0;
-    // width and height / 8
+    // 16-byte blocks (two 4x4 DXT1 blocks side by side) in a row: width / 8
     int dim16 = width / 8;
-    // dim16 * dim16
-    int numBlocks = dim16 * dim16;
+    // rows of blocks: height / 4
+    int numBlocks = dim16 * (height / 4);
     ArrayList blockDirty = new ArrayList(numBlocks);
     // Each 16-byte group is handled as four 4-byte units: the first two 16-bit values are
     // byte-swapped and the next four bytes are bit-shifted in place.
@@ -127,16 +127,14 @@ public class GVRImage
     }
 
     ArrayList blockProc = new ArrayList(numBlocks);
-    // Each 2x2 square of blocks is reordered to top-left, bottom-left, top-right, bottom-right,
-    // and the result is written back over pixelData from the start.
-    for (int y = 0; y < dim16 * 2; y += 2)
+    // Each block is followed by the one below it, so every 8x8 tile is stored whole, and the
+    // result is written back over pixelData from the start.
+    for (int y = 0; y < height / 4; y += 2)
     {
-      for (int x = 0; x < dim16; x += 2)
+      for (int x = 0; x < dim16; x++)
       {
         blockProc.Add(blockDirty[y * dim16 + x]);
         blockProc.Add(blockDirty[(y + 1) * dim16 + x]);
-        blockProc.Add(blockDirty[y * dim16 + x + 1]);
-        blockProc.Add(blockDirty[(y + 1) * dim16 + (x + 1)]);
       }
     }
 
@@ -151,9 +149,8 @@ public class GVRImage
   public void EncodeRgb5a3(byte[] input)
   {
     int inputPtr = 0;
-    // This allocates 4 bytes per pixel, but the encoder only writes 2 per pixel, so the second
-    // half stays zero.
-    pixelData = new byte[width * height * 4];
+    // 2 bytes per pixel; PixelData also updates dataSize to match.
+    PixelData = new byte[width * height * 2];
 
     // 4x4 blocks
     for (int y = 0; y < height; y += 4)
@@ -435,10 +432,8 @@ public class GVRImage
     // The file is opened for ReadWrite with no sharing, so it fails if another process has the
     // file open.
     FileStream fs = new FileStream(fName, FileMode.Open, FileAccess.ReadWrite, FileShare.None);
-    BinaryReader b = new BinaryReader(fs, Encoding.ASCII);
-    bool result = LoadFromStream(b);
-    b.Close();
-    return result;
+    using (BinaryReader b = new BinaryReader(fs, Encoding.ASCII))
+      return LoadFromStream(b);
   }
 
   public bool LoadFromStream(BinaryReader b)

@@ -341,18 +341,17 @@ namespace SOAEditor
                 {
                     GVRImage texture = (GVRImage)_texFile.images[t];
 
-                    // Keeps the leading backslash of the old name, so "tex\\a.gvr" under "out"
-                    // becomes "out\\a.gvr". This rewrites the texture's own fileName, so later
-                    // name displays and exports see the new path.
-                    texture.fileName = dlg.SelectedPath + texture.fileName.Substring(texture.fileName.LastIndexOf('\\'));
+                    // Keeps the old name's file part after a backslash, so "tex\\a.gvr" or a plain
+                    // "a.gvr" under "out" becomes "out\\a.gvr". This rewrites the texture's own
+                    // fileName, so later name displays and exports see the new path.
+                    texture.fileName = dlg.SelectedPath + "\\" + Path.GetFileName(texture.fileName.Replace('\\', Path.DirectorySeparatorChar));
 
                     BitmapFile tmpBmp = texture.ConvertToBMP();
                     // Swaps the text after the last '.', e.g. "out\\a.gvr" becomes "out\\a.bmp".
                     fileName = texture.fileName.Substring(0, texture.fileName.LastIndexOf('.')) + ".bmp";
 
-                    Bitmap bitmap = this.BitmapFileToBitmap(tmpBmp);
-
-                    bitmap.Save(fileName.Replace('\\', Path.DirectorySeparatorChar), System.Drawing.Imaging.ImageFormat.Bmp);
+                    using (Bitmap bitmap = this.BitmapFileToBitmap(tmpBmp))
+                        bitmap.Save(fileName.Replace('\\', Path.DirectorySeparatorChar), System.Drawing.Imaging.ImageFormat.Bmp);
                 }
             }
             else if (pngOption.Checked)
@@ -363,14 +362,13 @@ namespace SOAEditor
                 {
                     GVRImage texture = (GVRImage)_texFile.images[t];
 
-                    texture.fileName = dlg.SelectedPath + texture.fileName.Substring(texture.fileName.LastIndexOf('\\'));
+                    texture.fileName = dlg.SelectedPath + "\\" + Path.GetFileName(texture.fileName.Replace('\\', Path.DirectorySeparatorChar));
 
                     BitmapFile tmpBmp = texture.ConvertToBMP();
                     fileName = texture.fileName.Substring(0, texture.fileName.LastIndexOf('.')) + ".png";
 
-                    Bitmap bitmap = this.BitmapFileToBitmap(tmpBmp);
-
-                    bitmap.Save(fileName.Replace('\\', Path.DirectorySeparatorChar), System.Drawing.Imaging.ImageFormat.Png);
+                    using (Bitmap bitmap = this.BitmapFileToBitmap(tmpBmp))
+                        bitmap.Save(fileName.Replace('\\', Path.DirectorySeparatorChar), System.Drawing.Imaging.ImageFormat.Png);
                 }
             }
             else if (tiffOption.Checked)
@@ -381,14 +379,13 @@ namespace SOAEditor
                 {
                     GVRImage texture = (GVRImage)_texFile.images[t];
 
-                    texture.fileName = dlg.SelectedPath + texture.fileName.Substring(texture.fileName.LastIndexOf('\\'));
+                    texture.fileName = dlg.SelectedPath + "\\" + Path.GetFileName(texture.fileName.Replace('\\', Path.DirectorySeparatorChar));
 
                     BitmapFile tmpBmp = texture.ConvertToBMP();
                     fileName = texture.fileName.Substring(0, texture.fileName.LastIndexOf('.')) + ".tiff";
 
-                    Bitmap bitmap = this.BitmapFileToBitmap(tmpBmp);
-
-                    bitmap.Save(fileName.Replace('\\', Path.DirectorySeparatorChar), System.Drawing.Imaging.ImageFormat.Tiff);
+                    using (Bitmap bitmap = this.BitmapFileToBitmap(tmpBmp))
+                        bitmap.Save(fileName.Replace('\\', Path.DirectorySeparatorChar), System.Drawing.Imaging.ImageFormat.Tiff);
                 }
             }
             else if (jpegOption.Checked)
@@ -399,14 +396,13 @@ namespace SOAEditor
                 {
                     GVRImage texture = (GVRImage)_texFile.images[t];
 
-                    texture.fileName = dlg.SelectedPath + texture.fileName.Substring(texture.fileName.LastIndexOf('\\'));
+                    texture.fileName = dlg.SelectedPath + "\\" + Path.GetFileName(texture.fileName.Replace('\\', Path.DirectorySeparatorChar));
 
                     BitmapFile tmpBmp = texture.ConvertToBMP();
                     fileName = texture.fileName.Substring(0, texture.fileName.LastIndexOf('.')) + ".jpg";
 
-                    Bitmap bitmap = this.BitmapFileToBitmap(tmpBmp);
-
-                    bitmap.Save(fileName.Replace('\\', Path.DirectorySeparatorChar), System.Drawing.Imaging.ImageFormat.Jpeg);
+                    using (Bitmap bitmap = this.BitmapFileToBitmap(tmpBmp))
+                        bitmap.Save(fileName.Replace('\\', Path.DirectorySeparatorChar), System.Drawing.Imaging.ImageFormat.Jpeg);
                 }
             }
             else if (gifOption.Checked)
@@ -417,14 +413,13 @@ namespace SOAEditor
                 {
                     GVRImage texture = (GVRImage)_texFile.images[t];
 
-                    texture.fileName = dlg.SelectedPath + texture.fileName.Substring(texture.fileName.LastIndexOf('\\'));
+                    texture.fileName = dlg.SelectedPath + "\\" + Path.GetFileName(texture.fileName.Replace('\\', Path.DirectorySeparatorChar));
 
                     BitmapFile tmpBmp = texture.ConvertToBMP();
                     fileName = texture.fileName.Substring(0, texture.fileName.LastIndexOf('.')) + ".gif";
 
-                    Bitmap bitmap = this.BitmapFileToBitmap(tmpBmp);
-
-                    bitmap.Save(fileName.Replace('\\', Path.DirectorySeparatorChar), System.Drawing.Imaging.ImageFormat.Gif);
+                    using (Bitmap bitmap = this.BitmapFileToBitmap(tmpBmp))
+                        bitmap.Save(fileName.Replace('\\', Path.DirectorySeparatorChar), System.Drawing.Imaging.ImageFormat.Gif);
                 }
             }
 
@@ -480,6 +475,7 @@ namespace SOAEditor
                         gvr.Save();
                         break;
                 }
+                bitmap.Dispose();
             }
 
             mStream.Close();

@@ -37,19 +37,24 @@ namespace SOAEditor.Tests
         }
 
         /// <summary>
-        /// A 16x16 DXT1 DDS in blue (index 0) and red (index 1): the first 4x4 block has a red left
-        /// column, the block to its right is all red.
+        /// DXT1 blocks in DDS order, blue (index 0) and red (index 1): the first 4x4 block has a red
+        /// left column, the block numbered red is all red.
         /// </summary>
-        static string Dds(string dir, int size)
+        static byte[] Blocks(int count, int red)
         {
-            byte[] blocks = new byte[size * size / 2];
-            for (int b = 0; b < blocks.Length / 8; b++)
+            byte[] blocks = new byte[count * 8];
+            for (int b = 0; b < count; b++)
             {
-                byte indices = (byte)(b == 0 ? 0x01 : b == 1 ? 0x55 : 0x00);
+                byte indices = (byte)(b == 0 ? 0x01 : b == red ? 0x55 : 0x00);
                 byte[] block = { 0x1F, 0x00, 0x00, 0xF8, indices, indices, indices, indices };
                 block.CopyTo(blocks, b * 8);
             }
-            return TestFiles.Dds(dir, size, blocks);
+            return blocks;
+        }
+
+        static string Dds(string dir, int size)
+        {
+            return TestFiles.Dds(dir, size, Blocks(size * size / 16, 1));
         }
 
         [Fact]
@@ -104,6 +109,10 @@ namespace SOAEditor.Tests
                 form = Open(main, gvrPath);
                 Assert.Equal("Name: 0.gvr|Width: 8|Height: 8|Pixel format: Rgb5a3|Type: Rgb5a3|", Labels(form));
                 Assert.Equal(Red, Pixel(form, 0, 0));
+
+                gvr.EncodeRgb5a3(TestFiles.Filled(256, 0xFF, 0x00, 0x00, 0xFF));
+                gvr.Save();
+                Assert.Equal(TestFiles.Gvr(0x05, 8, 8, TestFiles.Filled(128, 0x80, 0x1F)), File.ReadAllBytes(gvrPath));
             }
         }
 
@@ -121,6 +130,12 @@ namespace SOAEditor.Tests
                 Assert.Equal(new string[] { "0.bmp", "1.bmp", "2.bmp" }, Files(outDir));
                 using (Bitmap image = new Bitmap(Path.Combine(outDir, "1.bmp")))
                     Assert.Equal(Color.FromArgb(255, 0, 0, 0), image.GetPixel(1, 0));
+
+                Assert.Empty(Ui.Run(delegate { Ui.Click(form, "exportCurrentButton"); }, Path.Combine(dir, "one.gvr") + "|6"));
+                string again = Path.Combine(dir, "again");
+                Directory.CreateDirectory(again);
+                Ui.Run(delegate { Ui.Click(form, "exportAllButton"); }, again);
+                Assert.Equal(new string[] { "1.bmp", "2.bmp", "one.bmp" }, Files(again));
             }
         }
 
@@ -162,6 +177,16 @@ namespace SOAEditor.Tests
                 Assert.Empty(Ui.Run(delegate { Ui.Click(form, "importCurrentButton"); }, fits + "|2"));
                 Assert.Equal(Red, Pixel(form, 1, 0));
                 Assert.Equal("Name: 2.gvr", Ui.Get<Label>(form, "nameLabel").Text);
+
+                GVRImage tall = new GVRImage("tall.gvr");
+                tall.width = 8;
+                tall.height = 16;
+                tall.textureType = GVRTextureType.Dxt1;
+                tall.PixelData = Blocks(8, 6);
+                tall.PreprocessPixelData();
+                byte[] pixels = tall.ConvertToBMP().buffer;
+                // red channels of (0,0), (1,0), (0,8) and (0,12): block 6 is the left one in rows 12 to 15
+                Assert.Equal(new byte[] { 255, 0, 0, 255 }, new byte[] { pixels[2], pixels[6], pixels[8 * 8 * 4 + 2], pixels[8 * 12 * 4 + 2] });
             }
         }
 
