@@ -270,12 +270,17 @@ namespace SOAEditor
                 }
                 else if ((byte)msg.msg[i] == (byte)0x81)
                 {
-                    // 0x81 starts a two-byte code. Only 0x81 0x63 is shown, as "...". Any other
-                    // second byte is skipped along with the 0x81.
+                    // 0x81 starts a two-byte code. 0x81 0x63 is shown as "..."; any other code
+                    // keeps both bytes as characters, so the encoder writes it back unchanged.
                     i++;
                     if ((byte)msg.msg[i] == 0x63)
                     {
                         sb.Append("...");
+                    }
+                    else
+                    {
+                        sb.Append((char)0x81);
+                        sb.Append((char)(byte)msg.msg[i]);
                     }
                 }
                 else

@@ -37,6 +37,10 @@ namespace SOAEditor.Tests
                 Assert.StartsWith("Message 1 of 3", Shown(form));
                 Ui.Click(form, "backButton");
                 Assert.Equal("Message 3 of 3|Fina|Where is the Moon Stone?", Shown(form));
+
+                form = Open(main, TestFiles.Dialog(Ui.TempDir(), "code.sct", new string[] { "Vyse", "Ah\u0081@!\\e" }));
+                byte[] code = TestFiles.Sct("Ah\u0081@!\\e");
+                Assert.Equal(code, Slice(((Message)Ui.Get<DialogFile>(form, "_dlgFile").messages[0]).msg, code.Length));
             }
         }
 
