@@ -460,9 +460,9 @@ namespace SOAEditor
 			if(isGood)
 			{
 				textBox.BackColor = System.Drawing.SystemColors.Window;
-				ulong cost64 = (UInt64.Parse(text));
-				// A value above 65535 is rejected here and is not truncated.
-				if(cost64 <= 65535 && cost64 >= 0)
+				ulong cost64;
+				// A value above 65535, or digits that do not parse, are rejected here and not truncated.
+				if(UInt64.TryParse(text, out cost64) && cost64 <= 65535 && cost64 >= 0)
 				{
 					cost = (UInt32)cost64;
 				}
@@ -499,8 +499,8 @@ namespace SOAEditor
 			if(isGood)
 			{
 				textBox.BackColor = System.Drawing.SystemColors.Window;
-				uint percent = (UInt32.Parse(text));
-				if(percent <= 100 && percent >= 0)
+				uint percent;
+				if(UInt32.TryParse(text, out percent) && percent <= 100 && percent >= 0)
 				{
 					sellPercent = (Byte)percent;
 				}
@@ -848,9 +848,10 @@ namespace SOAEditor
 			if(isGood)
 			{
 				tb.BackColor = System.Drawing.SystemColors.Window;
-				uint boostAmount = UInt32.Parse(text);
-				// Values above 999 are rejected, not clamped, so the previous amount stays stored.
-				if(boostAmount <= 999 && boostAmount >= 0)
+				uint boostAmount;
+				// Values above 999 or that do not parse are rejected, not clamped, so the previous
+				// amount stays stored.
+				if(UInt32.TryParse(text, out boostAmount) && boostAmount <= 999 && boostAmount >= 0)
 				{
 					amounts[boostIndex] = boostAmount;
 				}

@@ -275,9 +275,9 @@ namespace SOAEditor
             {
                 magicAttrSpiritCost.BackColor = System.Drawing.SystemColors.Window;
                 // Text such as "300" passes the digit check but fails the range test below, so it
-                // is flagged rather than narrowed to a byte.
-                uint u = UInt32.Parse(s);
-                if (u <= 255 && u >= 0)
+                // is flagged rather than narrowed to a byte; so is text that does not parse.
+                uint u;
+                if (UInt32.TryParse(s, out u) && u <= 255 && u >= 0)
                 {
                     _BinFile.magics[_magicIndex].spCost = (byte)u;
                     _BinFile.magics[_magicIndex].isDirty = true;
@@ -326,11 +326,11 @@ namespace SOAEditor
             {
                 textBox.BackColor = System.Drawing.SystemColors.Window;
                 // Parsing as 64-bit lets entries past the 32-bit range, such as 5000000000, reach
-                // the bounds check and be flagged instead of failing in a 32-bit parse.
-                ulong u = UInt64.Parse(s);
+                // the bounds check and be flagged; text that does not parse at all is flagged too.
+                ulong u;
                 // The bounds are widened through long and then compared as unsigned. After this
                 // check u is at most an int, so the cast to uint below keeps every digit.
-                if (u <= (ulong)(long)upperBound && u >= (ulong)(long)lowerBound)
+                if (UInt64.TryParse(s, out u) && u <= (ulong)(long)upperBound && u >= (ulong)(long)lowerBound)
                 {
                     value = (uint)u;
                 }
@@ -377,8 +377,8 @@ namespace SOAEditor
                 // The colour is reset before the range test, and the out-of-range branch paints it
                 // back.
                 textBox.BackColor = System.Drawing.SystemColors.Window;
-                uint u = UInt32.Parse(s);
-                if (u <= 100 && u >= 0)
+                uint u;
+                if (UInt32.TryParse(s, out u) && u <= 100 && u >= 0)
                 {
                     // 100 is stored as 0, so "0" and "100" both write 0 and every stored value
                     // stays in 0..99. For example "55" stores 55 and "100" stores 0.

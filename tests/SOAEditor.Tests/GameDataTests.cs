@@ -328,7 +328,9 @@ namespace SOAEditor.Tests
                 string[,] entries = {
                     { "armorCostTextBox", "70000" }, { "armorCostTextBox", "" }, { "armorSellPercentTextBox", "101" },
                     { "armorAmount1TextBox", "1000" }, { "armorAmount2TextBox", "x" }, { "armorNameTextBox", "" },
-                    { "armorDescTextBox", "" } };
+                    { "armorDescTextBox", "" }, { "armorCostTextBox", "\u0663" }, { "armorSellPercentTextBox", "\u0663" },
+                    { "armorAmount1TextBox", "\u0663" }, { "magicAttrSpiritCost", "9999999999" },
+                    { "magicAttrEffectAmt", "99999999999999999999" }, { "magicAttrHitPercent", "9999999999" } };
                 for (int i = 0; i < entries.GetLength(0); i++)
                 {
                     Set(form, entries[i, 0], entries[i, 1]);
