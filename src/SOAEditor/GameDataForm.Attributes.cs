@@ -328,9 +328,9 @@ namespace SOAEditor
                 // Parsing as 64-bit lets entries past the 32-bit range, such as 5000000000, reach
                 // the bounds check and be flagged; text that does not parse at all is flagged too.
                 ulong u;
-                // The bounds are widened through long and then compared as unsigned. After this
-                // check u is at most an int, so the cast to uint below keeps every digit.
-                if (UInt64.TryParse(s, out u) && u <= (ulong)(long)upperBound && u >= (ulong)(long)lowerBound)
+                // The bounds are compared as unsigned. After this check u is at most an int, so
+                // the cast to uint below keeps every digit.
+                if (UInt64.TryParse(s, out u) && u <= (ulong)upperBound && u >= (ulong)lowerBound)
                 {
                     value = (uint)u;
                 }
@@ -420,7 +420,7 @@ namespace SOAEditor
 
         private void magicNameTextBox_TextChanged(object sender, EventArgs e)
         {
-            UpateFromNameChange(magicNameTextBox, magicTreeView, _BinFile.magics[_magicIndex]);
+            UpdateFromNameChange(magicNameTextBox, magicTreeView, _BinFile.magics[_magicIndex]);
             _BinFile.magics[_magicIndex].isDirty = true;
         }
 
@@ -432,7 +432,7 @@ namespace SOAEditor
 
         private void itemNameTextBox_TextChanged(object sender, EventArgs e)
         {
-            UpateFromNameChange(itemNameTextBox, consumableItemTreeView, _BinFile.items[_itemIndex]);
+            UpdateFromNameChange(itemNameTextBox, consumableItemTreeView, _BinFile.items[_itemIndex]);
             _BinFile.items[_itemIndex].isDirty = true;
         }
 
@@ -499,7 +499,7 @@ namespace SOAEditor
         /// Stores a non-empty name as both a string and a byte array, and mirrors it into the
         /// selected tree node.
         /// </summary>
-        private void UpateFromNameChange(TextBox textBox, TreeView treeView, GameItem gameItem)
+        private void UpdateFromNameChange(TextBox textBox, TreeView treeView, GameItem gameItem)
         {
             string s = textBox.Text;
             // An empty name is flagged and nothing changes, including the tree label and the

@@ -218,31 +218,31 @@ namespace SOAEditor
 			// The displayed description is rebuilt from the raw characters instead of being used
 			// whole. Only the counted characters are shown, plus one extra per '\r'.
 			StringBuilder build = new StringBuilder();
-			int newLineCount = 0;
+			int newLines = 0;
 			// Every '\r' in the buffer is counted, including any that fall past the counted
 			// length.
 			for(int i = 0; i < _BinFile.weapons[this._weaponIndex].desc.Length; ++i)
 			{
 				if( _BinFile.weapons[this._weaponIndex].desc[i] == '\r')
-					++ newLineCount;
+					++ newLines;
 			}
-			// This reads descLen + newLineCount characters. For example, descLen 40 with 2 '\r'
+			// This reads descLen + newLines characters. For example, descLen 40 with 2 '\r'
 			// reads 42 characters. The sum must not exceed desc.Length.
-			for(int i = 0; i < _BinFile.weapons[this._weaponIndex].descLen + newLineCount; ++i)
+			for(int i = 0; i < _BinFile.weapons[this._weaponIndex].descLen + newLines; ++i)
 			{
-				build.Append(new Char[1]{_BinFile.weapons[this._weaponIndex].desc[i]});
+				build.Append(_BinFile.weapons[this._weaponIndex].desc[i]);
 			}
 			this.weaponDescTextBox.Text = build.ToString();
 			// One slot of maxLen is held back, so the usable capacity is maxLen - 1.
-			int used = _BinFile.weapons[_weaponIndex].maxLen - 1 - this.weaponDescTextBox.Text.Length + newLineCount;
-			// The net result is space = text length - newLineCount. For example, with maxLen 100,
-			// a 42-character text and 2 newlines: used = 99 - 42 + 2 = 59 and space = 99 - 59 =
-			// 40, shown as "40/99".
-			int space = _BinFile.weapons[_weaponIndex].maxLen - 1 - used;
-			weaponSpace.Text = space.ToString() + '/' + (_BinFile.weapons[_weaponIndex].maxLen - 1).ToString();
-			// used drops below zero when text length - newLineCount exceeds maxLen - 1. The label
+			int spaceLeft = _BinFile.weapons[_weaponIndex].maxLen - 1 - this.weaponDescTextBox.Text.Length + newLines;
+			// The net result is spaceUsed = text length - newLines. For example, with maxLen 100,
+			// a 42-character text and 2 newlines: spaceLeft = 99 - 42 + 2 = 59 and spaceUsed =
+			// 99 - 59 = 40, shown as "40/99".
+			int spaceUsed = _BinFile.weapons[_weaponIndex].maxLen - 1 - spaceLeft;
+			weaponSpace.Text = spaceUsed.ToString() + '/' + (_BinFile.weapons[_weaponIndex].maxLen - 1).ToString();
+			// spaceLeft drops below zero when text length - newLines exceeds maxLen - 1. The label
 			// is then highlighted.
-			if(used < 0)
+			if(spaceLeft < 0)
 			{
 				weaponSpace.BackColor = Color.LightCoral;
 			}
@@ -253,7 +253,7 @@ namespace SOAEditor
 
 			// The raw equip value is used directly as the list position, so the combo box items
 			// must follow the numeric order of the stored values.
-			this.weaponEquipComboBox.SelectedIndex = (int)(_BinFile.weapons[this._weaponIndex].equip);
+			this.weaponEquipComboBox.SelectedIndex = _BinFile.weapons[this._weaponIndex].equip;
 			
 			this.weaponAttackTextBox.Text = _BinFile.weapons[this._weaponIndex].attack.ToString();
 			this.weaponHitTextBox.Text = _BinFile.weapons[this._weaponIndex].hit.ToString();
@@ -318,24 +318,24 @@ namespace SOAEditor
 		{
 			this.accNameTextBox.Text = _BinFile.accs[this._accessoryIndex].displayName;
 			
-			int newLineCount = 0;
+			int newLines = 0;
 			for(int i = 0; i < _BinFile.accs[this._accessoryIndex].desc.Length; ++i)
 			{
 				if( _BinFile.accs[this._accessoryIndex].desc[i] == '\r')
-					++ newLineCount;
+					++ newLines;
 			}
 			StringBuilder build = new StringBuilder();
-			// As with weapons, this reads one extra character per '\r'. descLen + newLineCount
+			// As with weapons, this reads one extra character per '\r'. descLen + newLines
 			// must stay within desc.Length.
-			for(int i = 0; i < _BinFile.accs[this._accessoryIndex].descLen + newLineCount; ++i)
+			for(int i = 0; i < _BinFile.accs[this._accessoryIndex].descLen + newLines; ++i)
 			{
-				build.Append(new Char[1]{_BinFile.accs[this._accessoryIndex].desc[i]});
+				build.Append(_BinFile.accs[this._accessoryIndex].desc[i]);
 			}
 			this.accDescTextBox.Text = build.ToString();
-			int used = _BinFile.accs[_accessoryIndex].maxLen - 1 - this.accDescTextBox.Text.Length + newLineCount;
-			int space = _BinFile.accs[_accessoryIndex].maxLen - 1 - used;
-			accSpace.Text = space.ToString() + '/' + (_BinFile.accs[_accessoryIndex].maxLen - 1).ToString();
-			if(used < 0)
+			int spaceLeft = _BinFile.accs[_accessoryIndex].maxLen - 1 - this.accDescTextBox.Text.Length + newLines;
+			int spaceUsed = _BinFile.accs[_accessoryIndex].maxLen - 1 - spaceLeft;
+			accSpace.Text = spaceUsed.ToString() + '/' + (_BinFile.accs[_accessoryIndex].maxLen - 1).ToString();
+			if(spaceLeft < 0)
 			{
 				accSpace.BackColor = Color.LightCoral;
 			}
@@ -409,17 +409,17 @@ namespace SOAEditor
 
 		private void accNameTextBox_TextChanged(object sender, System.EventArgs e)
 		{
-			UpateFromNameChange(this.accNameTextBox, this.accessoryTreeView, this._BinFile.accs[this._accessoryIndex]);
+			UpdateFromNameChange(this.accNameTextBox, this.accessoryTreeView, this._BinFile.accs[this._accessoryIndex]);
 		}
 
 		private void weaponNameTextBox_TextChanged(object sender, System.EventArgs e)
 		{
-			UpateFromNameChange(this.weaponNameTextBox, this.weaponsTreeView, this._BinFile.weapons[this._weaponIndex]);
+			UpdateFromNameChange(this.weaponNameTextBox, this.weaponsTreeView, this._BinFile.weapons[this._weaponIndex]);
 		}
 		
 		private void armorNameTextBox_TextChanged(object sender, System.EventArgs e)
 		{
-			UpateFromNameChange(this.armorNameTextBox, this.armorTreeView, this._BinFile.armors[this._armorIndex]);
+			UpdateFromNameChange(this.armorNameTextBox, this.armorTreeView, this._BinFile.armors[this._armorIndex]);
 		}
 
 		private void armorDescTextBox_TextChanged(object sender, System.EventArgs e)

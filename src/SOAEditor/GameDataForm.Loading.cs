@@ -219,33 +219,33 @@ namespace SOAEditor
             itemNameTextBox.Text = _BinFile.items[_itemIndex].displayName;
 
             /* Set up description */
-            int ret = 0;
+            int newLines = 0;
             int i;
             // Counts carriage returns in the stored description. descLen does not include them, so
             // they must be added back to read the whole visible text.
             for (i = 0; i < _BinFile.items[_itemIndex].desc.Length; i++)
             {
                 if (_BinFile.items[_itemIndex].desc[i] == '\r')
-                    ret += 1;
+                    newLines += 1;
             }
             StringBuilder sb = new StringBuilder();
             // Reads descLen plus the '\r' count characters. Example: descLen 10 with 2 carriage
             // returns copies 12 characters.
-            for (i = 0; i < _BinFile.items[_itemIndex].descLen + ret; i++)
+            for (i = 0; i < _BinFile.items[_itemIndex].descLen + newLines; i++)
                 sb.Append(_BinFile.items[_itemIndex].desc[i]);
             itemDescTextBox.Text = sb.ToString();
 
             // Space left, counting carriage returns as free. One byte of maxLen is held back.
-            // Example: maxLen 50 and 12 displayed characters with 2 '\r' give rn = 49 - 12 + 2 =
-            // 39.
-            int rn = _BinFile.items[_itemIndex].maxLen - 1 - itemDescTextBox.Text.Length + ret;
+            // Example: maxLen 50 and 12 displayed characters with 2 '\r' give spaceLeft = 49 - 12 +
+            // 2 = 39.
+            int spaceLeft = _BinFile.items[_itemIndex].maxLen - 1 - itemDescTextBox.Text.Length + newLines;
             // Space used, which works out to the text length minus the '\r' count. With the
-            // numbers above, rn2 = 49 - 39 = 10, shown as "10/49".
-            int rn2 = _BinFile.items[_itemIndex].maxLen - 1 - rn;
-            itemSpace.Text = rn2.ToString() + "/" + (_BinFile.items[_itemIndex].maxLen - 1);
+            // numbers above, spaceUsed = 49 - 39 = 10, shown as "10/49".
+            int spaceUsed = _BinFile.items[_itemIndex].maxLen - 1 - spaceLeft;
+            itemSpace.Text = spaceUsed.ToString() + "/" + (_BinFile.items[_itemIndex].maxLen - 1);
             // A negative remainder means the description is longer than the space allowed, so the
             // counter turns red.
-            if (rn < 0)
+            if (spaceLeft < 0)
                 itemSpace.BackColor = Color.LightCoral;
             else
                 itemSpace.BackColor = SystemColors.Control;
@@ -346,26 +346,26 @@ namespace SOAEditor
             magicNameTextBox.Text = _BinFile.magics[_magicIndex].displayName;
 
             /* Set up description */
-            int ret = 0;
+            int newLines = 0;
             int i;
             // Same carriage-return counting as for items: descLen excludes '\r', so the copy below
             // reads descLen plus that count.
             for (i = 0; i < _BinFile.magics[_magicIndex].desc.Length; i++)
             {
                 if (_BinFile.magics[_magicIndex].desc[i] == '\r')
-                    ret += 1;
+                    newLines += 1;
             }
             StringBuilder sb = new StringBuilder();
-            for (i = 0; i < _BinFile.magics[_magicIndex].descLen + ret; i++)
+            for (i = 0; i < _BinFile.magics[_magicIndex].descLen + newLines; i++)
                 sb.Append(_BinFile.magics[_magicIndex].desc[i]);
             magicDescTextBox.Text = sb.ToString();
 
             // Free space counts '\r' as costing nothing and holds back one byte of maxLen. The
-            // label shows used/(maxLen - 1), and it turns red when rn goes negative.
-            int rn = _BinFile.magics[_magicIndex].maxLen - 1 - magicDescTextBox.Text.Length + ret;
-            int rn2 = _BinFile.magics[_magicIndex].maxLen - 1 - rn;
-            magicSpace.Text = rn2.ToString() + "/" + (_BinFile.magics[_magicIndex].maxLen - 1);
-            if (rn < 0)
+            // label shows used/(maxLen - 1), and it turns red when spaceLeft goes negative.
+            int spaceLeft = _BinFile.magics[_magicIndex].maxLen - 1 - magicDescTextBox.Text.Length + newLines;
+            int spaceUsed = _BinFile.magics[_magicIndex].maxLen - 1 - spaceLeft;
+            magicSpace.Text = spaceUsed.ToString() + "/" + (_BinFile.magics[_magicIndex].maxLen - 1);
+            if (spaceLeft < 0)
                 magicSpace.BackColor = Color.LightCoral;
             else
                 magicSpace.BackColor = SystemColors.Control;
@@ -468,26 +468,26 @@ namespace SOAEditor
             armorNameTextBox.Text = _BinFile.armors[_armorIndex].displayName;
 
             /* Set up description */
-            int ret = 0;
+            int newLines = 0;
             int i;
             // Same carriage-return counting as for items and magic, so the armour description
             // shows in full.
             for (i = 0; i < _BinFile.armors[_armorIndex].desc.Length; i++)
             {
                 if (_BinFile.armors[_armorIndex].desc[i] == '\r')
-                    ret += 1;
+                    newLines += 1;
             }
             StringBuilder sb = new StringBuilder();
-            for (i = 0; i < _BinFile.armors[_armorIndex].descLen + ret; i++)
+            for (i = 0; i < _BinFile.armors[_armorIndex].descLen + newLines; i++)
                 sb.Append(_BinFile.armors[_armorIndex].desc[i]);
             armorDescTextBox.Text = sb.ToString();
 
             // Used/total space for armour. Carriage returns are not charged, and one byte of
             // maxLen is held back.
-            int rn = _BinFile.armors[_armorIndex].maxLen - 1 - armorDescTextBox.Text.Length + ret;
-            int rn2 = _BinFile.armors[_armorIndex].maxLen - 1 - rn;
-            armorSpace.Text = rn2.ToString() + "/" + (_BinFile.armors[_armorIndex].maxLen - 1);
-            if (rn < 0)
+            int spaceLeft = _BinFile.armors[_armorIndex].maxLen - 1 - armorDescTextBox.Text.Length + newLines;
+            int spaceUsed = _BinFile.armors[_armorIndex].maxLen - 1 - spaceLeft;
+            armorSpace.Text = spaceUsed.ToString() + "/" + (_BinFile.armors[_armorIndex].maxLen - 1);
+            if (spaceLeft < 0)
                 armorSpace.BackColor = Color.LightCoral;
             else
                 armorSpace.BackColor = SystemColors.Control;
