@@ -18,21 +18,21 @@ public class DDS_PIXELFORMAT
 
    public DDS_PIXELFORMAT(Stream stream, ref long offset)
    {
-      m_Size = (uint)stream.ReadUInt(offset);
+      m_Size = stream.ReadUInt(offset);
       offset += 4;
-      m_Flags = (uint)stream.ReadUInt(offset);
+      m_Flags = stream.ReadUInt(offset);
       offset += 4;
-      m_FourCC = (uint)stream.ReadUInt(offset);
+      m_FourCC = stream.ReadUInt(offset);
       offset += 4;
-      m_RGBBitCount = (uint)stream.ReadUInt(offset);
+      m_RGBBitCount = stream.ReadUInt(offset);
       offset += 4;
-      m_RBitMask = (uint)stream.ReadUInt(offset);
+      m_RBitMask = stream.ReadUInt(offset);
       offset += 4;
-      m_GBitMask = (uint)stream.ReadUInt(offset);
+      m_GBitMask = stream.ReadUInt(offset);
       offset += 4;
-      m_BBitMask = (uint)stream.ReadUInt(offset);
+      m_BBitMask = stream.ReadUInt(offset);
       offset += 4;
-      m_ABitMask = (uint)stream.ReadUInt(offset);
+      m_ABitMask = stream.ReadUInt(offset);
       offset += 4;
    }
 }
@@ -95,36 +95,36 @@ public class Dxt1Image
       {
          using (BufferedStream stream = new BufferedStream(new FileStream(fileName, FileMode.Open, FileAccess.Read), 4096))
          {
-            uint TempCheck = (uint)stream.ReadUInt(offset);
+            uint magic = stream.ReadUInt(offset);
             offset += 4;
-            m_Size = (uint)stream.ReadUInt(offset);
+            m_Size = stream.ReadUInt(offset);
             offset += 4;
-            m_Flags = (uint)stream.ReadUInt(offset);
+            m_Flags = stream.ReadUInt(offset);
             offset += 4;
-            m_Height = (uint)stream.ReadUInt(offset);
+            m_Height = stream.ReadUInt(offset);
             offset += 4;
-            m_Width = (uint)stream.ReadUInt(offset);
+            m_Width = stream.ReadUInt(offset);
             offset += 4;
-            m_PitchOrLinearSize = (uint)stream.ReadUInt(offset);
+            m_PitchOrLinearSize = stream.ReadUInt(offset);
             offset += 4;
-            m_Depth = (uint)stream.ReadUInt(offset);
+            m_Depth = stream.ReadUInt(offset);
             offset += 4;
-            m_MipMapCount = (uint)stream.ReadUInt(offset);
+            m_MipMapCount = stream.ReadUInt(offset);
             offset += 4;
             // This read relies on the stream position rather than on offset, so it must stay in
             // sequence with the ReadUInt calls around it.
             stream.Read(m_Reserved1, 0, m_Reserved1.Length);
             offset += m_Reserved1.Length;
             m_ddspf = new DDS_PIXELFORMAT(stream, ref offset);
-            m_Caps = (uint)stream.ReadUInt(offset);
+            m_Caps = stream.ReadUInt(offset);
             offset += 4;
-            m_Caps2 = (uint)stream.ReadUInt(offset);
+            m_Caps2 = stream.ReadUInt(offset);
             offset += 4;
-            m_Caps3 = (uint)stream.ReadUInt(offset);
+            m_Caps3 = stream.ReadUInt(offset);
             offset += 4;
-            m_Caps4 = (uint)stream.ReadUInt(offset);
+            m_Caps4 = stream.ReadUInt(offset);
             offset += 4;
-            m_Reserved2 = (uint)stream.ReadUInt(offset);
+            m_Reserved2 = stream.ReadUInt(offset);
             offset += 4;
             // The 4-byte magic plus the 124-byte header make 128 bytes, and everything after them,
             // including any mipmaps, is kept.

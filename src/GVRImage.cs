@@ -148,7 +148,7 @@ public class GVRImage
 
   public void EncodeRgb5a3(byte[] input)
   {
-    int inputPtr = 0;
+    int pixelPtr = 0;
     // 2 bytes per pixel; PixelData also updates dataSize to match.
     PixelData = new byte[width * height * 2];
 
@@ -156,33 +156,32 @@ public class GVRImage
     for (int y = 0; y < height; y += 4)
       for (int x = 0; x < width; x += 4)
       {
-        // Within each 4x4 tile, imgX counts rows and imgY counts columns, so texels come out row
-        // by row to match DecodeRgb5a3.
-        for (int imgX = 0; imgX < 4; imgX++)
-          for (int imgY = 0; imgY < 4; imgY++)
+        // Within each 4x4 tile, texels come out row by row to match DecodeRgb5a3.
+        for (int texelIdxY = 0; texelIdxY < 4; texelIdxY++)
+          for (int texelIdxX = 0; texelIdxX < 4; texelIdxX++)
           {
             ushort texel = 0;
 
             // Pixels with alpha up to 0xDA are stored as 3-bit alpha plus 4-bit B, G, R; anything
             // more opaque sets the top bit and is stored as opaque 5-5-5 with no alpha.
-            if (input[(((y + imgX) * width) + (x + imgY)) * 4 + 3] <= 0xDA)
+            if (input[(((y + texelIdxY) * width) + (x + texelIdxX)) * 4 + 3] <= 0xDA)
             {
-              texel |= (ushort)((((input[(((y + imgX) * width) + (x + imgY)) * 4 + 3] * 7) / 255) & 7) << 12);
-              texel |= (ushort)((((input[(((y + imgX) * width) + (x + imgY)) * 4 + 2] * 15) / 255) & 15) << 8);
-              texel |= (ushort)((((input[(((y + imgX) * width) + (x + imgY)) * 4 + 1] * 15) / 255) & 15) << 4);
-              texel |= (ushort)((((input[(((y + imgX) * width) + (x + imgY)) * 4] * 15) / 255) & 15));
+              texel |= (ushort)((((input[(((y + texelIdxY) * width) + (x + texelIdxX)) * 4 + 3] * 7) / 255) & 7) << 12);
+              texel |= (ushort)((((input[(((y + texelIdxY) * width) + (x + texelIdxX)) * 4 + 2] * 15) / 255) & 15) << 8);
+              texel |= (ushort)((((input[(((y + texelIdxY) * width) + (x + texelIdxX)) * 4 + 1] * 15) / 255) & 15) << 4);
+              texel |= (ushort)((((input[(((y + texelIdxY) * width) + (x + texelIdxX)) * 4] * 15) / 255) & 15));
             }
             else
             {
               texel |= (0x8000);
-              texel |= (ushort)((((input[(((y + imgX) * width) + (x + imgY)) * 4 + 2] * 31) / 255) & 31) << 10);
-              texel |= (ushort)((((input[(((y + imgX) * width) + (x + imgY)) * 4 + 1] * 31) / 255) & 31) << 5);
-              texel |= (ushort)((((input[(((y + imgX) * width) + (x + imgY)) * 4] * 31) / 255) & 31));
+              texel |= (ushort)((((input[(((y + texelIdxY) * width) + (x + texelIdxX)) * 4 + 2] * 31) / 255) & 31) << 10);
+              texel |= (ushort)((((input[(((y + texelIdxY) * width) + (x + texelIdxX)) * 4 + 1] * 31) / 255) & 31) << 5);
+              texel |= (ushort)((((input[(((y + texelIdxY) * width) + (x + texelIdxX)) * 4] * 31) / 255) & 31));
             }
 
             // Texels are stored big-endian, so each one is swapped before it is copied in.
-            BitConverter.GetBytes(SOALUtility.SwapEndian(texel)).CopyTo(pixelData, inputPtr);
-            inputPtr += 2;
+            BitConverter.GetBytes(SOALUtility.SwapEndian(texel)).CopyTo(pixelData, pixelPtr);
+            pixelPtr += 2;
           }
       }
   }
@@ -223,51 +222,51 @@ public class GVRImage
 
   public void EncodeRgb565(byte[] input)
   {
-    int inputPtr = 0;
+    int pixelPtr = 0;
     pixelData = new byte[width * height * 2];
 
     // 4x4 blocks
     for (int y = 0; y < height; y += 4)
       for (int x = 0; x < width; x += 4)
       {
-        for (int imgX = 0; imgX < 4; imgX++)
-          for (int imgY = 0; imgY < 4; imgY++)
+        for (int texelIdxY = 0; texelIdxY < 4; texelIdxY++)
+          for (int texelIdxX = 0; texelIdxX < 4; texelIdxX++)
           {
             ushort texel = 0;
 
             // Red goes into the top 5 bits, green into the middle 6 and blue into the low 5; input
             // bytes are in B, G, R, A order.
-            texel |= (ushort)((((input[(((y + imgX) * width) + (x + imgY)) * 4 + 2] * 31) / 255) & 31) << 11);
-            texel |= (ushort)((((input[(((y + imgX) * width) + (x + imgY)) * 4 + 1] * 63) / 255) & 63) << 5);
-            texel |= (ushort)((((input[(((y + imgX) * width) + (x + imgY)) * 4] * 31) / 255) & 31));
+            texel |= (ushort)((((input[(((y + texelIdxY) * width) + (x + texelIdxX)) * 4 + 2] * 31) / 255) & 31) << 11);
+            texel |= (ushort)((((input[(((y + texelIdxY) * width) + (x + texelIdxX)) * 4 + 1] * 63) / 255) & 63) << 5);
+            texel |= (ushort)((((input[(((y + texelIdxY) * width) + (x + texelIdxX)) * 4] * 31) / 255) & 31));
 
-            BitConverter.GetBytes(SOALUtility.SwapEndian(texel)).CopyTo(pixelData, inputPtr);
-            inputPtr += 2;
+            BitConverter.GetBytes(SOALUtility.SwapEndian(texel)).CopyTo(pixelData, pixelPtr);
+            pixelPtr += 2;
           }
       }
   }
 
   public void EncodeIndex4(byte[] input)
   {
-    int inputPtr = 0;
+    int pixelPtr = 0;
     // Two pixels fit in each byte, so a 64x64 image takes 2048 bytes, and each tile is 8x8 pixels.
     pixelData = new byte[width * height / 2];
 
     // 8x8 blocks
     for (int y = 0; y < height; y += 8)
       for (int x = 0; x < width; x += 8)
-        for (int imgX = 0; imgX < 8; imgX++)
-          for (int imgY = 0; imgY < 8; imgY++)
+        for (int texelIdxY = 0; texelIdxY < 8; texelIdxY++)
+          for (int texelIdxX = 0; texelIdxX < 8; texelIdxX++)
           {
             // Only the low 4 bits of the first input byte per pixel are kept. The input is read at
             // 1 byte per pixel, not 4.
-            byte nibble = (byte)((input[(((y + imgX) * width) + (x + imgY))] & 0x0F));
+            byte nibble = (byte)((input[(((y + texelIdxY) * width) + (x + texelIdxX))] & 0x0F));
             // An even column fills the high nibble and an odd column fills the low nibble; the
             // byte pointer moves on after each odd column.
-            nibble = (byte)(((pixelData[inputPtr] & (0x0F << ((imgY & 1) << 2))) | (nibble << (((~imgY) & 1) << 2))));
-            pixelData[inputPtr] = nibble;
-            if ((imgY & 1) != 0)
-              inputPtr++;
+            nibble = (byte)(((pixelData[pixelPtr] & (0x0F << ((texelIdxX & 1) << 2))) | (nibble << (((~texelIdxX) & 1) << 2))));
+            pixelData[pixelPtr] = nibble;
+            if ((texelIdxX & 1) != 0)
+              pixelPtr++;
           }
   }
 
