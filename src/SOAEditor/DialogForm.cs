@@ -189,7 +189,6 @@ namespace SOAEditor
 
         public string reloadDlg(long index, bool search)
         {
-            string retString;
             // get the message at the specified index
             Message msg;
             if (index >= 0 && index < _dlgFile.messages.Count)
@@ -215,14 +214,14 @@ namespace SOAEditor
                 for (int i = 0; i < msg.name.Count; i++)
                 {
                     // convert the space
-                    if ((byte)msg.name[i] == (byte)0x7F)
+                    if ((byte)msg.name[i] == 0x7F)
                     {
                         nameSB.Append(" ");
                     }
-                    else if ((byte)msg.name[i] == (byte)0x81)
+                    else if ((byte)msg.name[i] == 0x81)
                     {
                         i++;
-                        if ((byte)msg.name[i] == (byte)0x63)
+                        if ((byte)msg.name[i] == 0x63)
                         {
                             nameSB.Append("...");
                         }
@@ -244,23 +243,23 @@ namespace SOAEditor
             {
                 // Decoding stops at a zero byte or at the backslash of the end code. A backslash
                 // followed by 'n' is a line break, not an end.
-                if ((byte)msg.msg[i] == '\0' || ((byte)msg.msg[i] == '\\' && i + 1 < (msg.realSize + 2) && ((byte)msg.msg[i + 1] == 'e' || (byte)msg.msg[i + 1] == 'c' || (byte)msg.msg[i + 1] == 'a')))
+                if (msg.msg[i] == '\0' || (msg.msg[i] == '\\' && i + 1 < (msg.realSize + 2) && (msg.msg[i + 1] == 'e' || msg.msg[i + 1] == 'c' || msg.msg[i + 1] == 'a')))
                 {
                     break;
                 }
                 // convert the space
-                if ((byte)msg.msg[i] == (byte)0x7F)
+                if (msg.msg[i] == 0x7F)
                 {
                     sb.Append(' ');
                 }
-                else if ((byte)msg.msg[i] == '[' || (byte)msg.msg[i] == ']')
+                else if (msg.msg[i] == '[' || msg.msg[i] == ']')
                 {
                     // Both brackets show as a plain quote. The encoder picks '[' or ']' again by
                     // the order the quotes appear.
                     sb.Append("\"");
                 }
                 // NEW LINE
-                else if ((byte)msg.msg[i] == (byte)0x5C && (byte)msg.msg[i + 1] == (byte)0x6E)
+                else if (msg.msg[i] == 0x5C && msg.msg[i + 1] == 0x6E)
                 {
                     // The two-byte newline is shown as CRLF so the multiline TextBox breaks the
                     // line, and the encoder turns CRLF back into the same pair.
@@ -268,25 +267,25 @@ namespace SOAEditor
                     sb.Append('\n');
                     i++;
                 }
-                else if ((byte)msg.msg[i] == (byte)0x81)
+                else if (msg.msg[i] == 0x81)
                 {
                     // 0x81 starts a two-byte code. 0x81 0x63 is shown as "..."; any other code
                     // keeps both bytes as characters, so the encoder writes it back unchanged.
                     i++;
-                    if ((byte)msg.msg[i] == 0x63)
+                    if (msg.msg[i] == 0x63)
                     {
                         sb.Append("...");
                     }
                     else
                     {
                         sb.Append((char)0x81);
-                        sb.Append((char)(byte)msg.msg[i]);
+                        sb.Append((char)msg.msg[i]);
                     }
                 }
                 else
                 {
                     // it fits
-                    sb.Append((char)(byte)msg.msg[i]);
+                    sb.Append((char)msg.msg[i]);
                 }
             }
             
@@ -295,8 +294,7 @@ namespace SOAEditor
                 dialogTextBox.Text = sb.ToString();
             }
 
-            retString = sb.ToString();
-            return retString;
+            return sb.ToString();
         }
 
         private void dialogTextBox_TextChanged(object sender, EventArgs e)
@@ -345,7 +343,7 @@ namespace SOAEditor
         {
             // write text to the message, padding the rest with zeros
             int dialogTextPos = 0;
-            int iter = 0;
+            int msgPos = 0;
             // This resets on every call, so the first quote in the box is always written as '['
             // whatever the old bytes held.
             bool opening = true;
@@ -354,52 +352,52 @@ namespace SOAEditor
             {
                 if (dialogText[dialogTextPos] == ' ')
                 {
-                    msg.msg[iter] = (byte)0x7F;
+                    msg.msg[msgPos] = 0x7F;
                 }
                 else if (dialogTextPos + 2 < dialogText.Length && dialogText[dialogTextPos] == '.' && dialogText[dialogTextPos + 1] == '.' && dialogText[dialogTextPos + 2] == '.')
                 {
                     // Three characters shrink to two bytes, so the text position moves one further
                     // than the byte position. "Hi..." is 5 characters but 4 bytes.
-                    msg.msg[iter] = (byte)0x81;
-                    msg.msg[iter + 1] = (byte)0x63;
+                    msg.msg[msgPos] = 0x81;
+                    msg.msg[msgPos + 1] = 0x63;
                     dialogTextPos += 2;
-                    iter++;
+                    msgPos++;
                 }
                 // new line
                 else if (dialogText[dialogTextPos] == '\r' && dialogText[dialogTextPos + 1] == '\n')
                 {
                     // CRLF is two characters and two bytes, so both counters move past the pair.
-                    msg.msg[iter] = (byte)0x5C; msg.msg[iter + 1] = (byte)0x6E;
+                    msg.msg[msgPos] = 0x5C; msg.msg[msgPos + 1] = 0x6E;
                     dialogTextPos++;
-                    iter++;
+                    msgPos++;
                 }
                 // convert quote to hi/low quote
                 else if (dialogText[dialogTextPos] == '"')
                 {
                     if (opening)
                     {
-                        msg.msg[iter] = (byte)'[';
+                        msg.msg[msgPos] = (byte)'[';
                     }
                     else
                     {
-                        msg.msg[iter] = (byte)']';
+                        msg.msg[msgPos] = (byte)']';
                     }
                     opening = !opening;
                 }
                 else
                 {
-                    msg.msg[iter] = (byte)dialogText[dialogTextPos];
+                    msg.msg[msgPos] = (byte)dialogText[dialogTextPos];
                 }
                 dialogTextPos++;
-                iter++;
+                msgPos++;
             }
             // The backslash followed by msg.endCode closes the text. reloadDlg stops reading at a
             // backslash followed by 'e', 'c' or 'a'. Everything after it, up to msg.realEnd, is
             // then zeroed.
-            msg.msg[iter] = (byte)'\\';
-            msg.msg[++iter] = msg.endCode;
+            msg.msg[msgPos] = (byte)'\\';
+            msg.msg[++msgPos] = msg.endCode;
             // terminator byte
-            while (++iter < msg.realEnd) msg.msg[iter] = (byte)0;
+            while (++msgPos < msg.realEnd) msg.msg[msgPos] = 0;
 
             // Writing msg back by the current _dialogIndex ties this save to whichever message the
             // index points at.
@@ -452,12 +450,12 @@ namespace SOAEditor
                     FileStream fs = new FileStream(sfd.FileName, FileMode.Create,
                    FileAccess.Write, FileShare.None);
                     // create a stream wrapper
-                    StreamWriter sr = new StreamWriter(fs, Encoding.ASCII);
+                    StreamWriter sw = new StreamWriter(fs, Encoding.ASCII);
                     // Export uses ASCII with LF-only line endings. FileMode.Create replaces any
                     // file that is already there.
-                    sr.NewLine = "\n";
-                    _dlgFile.ExportAsTXT(sr);
-                    sr.Close();
+                    sw.NewLine = "\n";
+                    _dlgFile.ExportAsTXT(sw);
+                    sw.Close();
                 }
                 catch (Exception ex)
                 {
@@ -483,10 +481,10 @@ namespace SOAEditor
                     FileStream fs = new FileStream(sfd.FileName, FileMode.Create,
                    FileAccess.Write, FileShare.None);
                     // create a stream wrapper
-                    StreamWriter sr = new StreamWriter(fs, Encoding.ASCII);
-                    sr.NewLine = "\n";
-                    _dlgFile.ExportAsHTML(sr);
-                    sr.Close();
+                    StreamWriter sw = new StreamWriter(fs, Encoding.ASCII);
+                    sw.NewLine = "\n";
+                    _dlgFile.ExportAsHTML(sw);
+                    sw.Close();
                 }
                 catch (Exception ex)
                 {
