@@ -446,8 +446,6 @@ namespace SOAEditor
             // The suggested name stops at the first '.', so "a.gvr" becomes "a".
             dlg.FileName = gvr.fileName.Substring(0, gvr.fileName.IndexOf('.'));
 
-            MemoryStream mStream = new MemoryStream();
-
             if (dlg.ShowDialog() == DialogResult.OK)
             {
                 Bitmap bitmap = this.BitmapFileToBitmap(bmp);
@@ -477,9 +475,6 @@ namespace SOAEditor
                 }
                 bitmap.Dispose();
             }
-
-            mStream.Close();
-
         }
 
         private void reloadTexture(long index)
@@ -514,7 +509,7 @@ namespace SOAEditor
 
             nameLabel.Text = "Name: " + gvr.fileName.Substring(gvr.fileName.LastIndexOf('\\')+1);
 
-            currentTexture.Size = new System.Drawing.Size((int)gvr.width, (int)gvr.height);
+            currentTexture.Size = new System.Drawing.Size(gvr.width, gvr.height);
             // Textures up to 64 wide are centred in a fixed 100x100 box, e.g. 32x32 is placed at
             // (34,34). Larger textures get a box 20 wider and 30 taller than the image, with the
             // image at (10,20).
@@ -526,7 +521,7 @@ namespace SOAEditor
             else
             {
                 currentTexture.Location = new System.Drawing.Point(10, 20);
-                this.currentTextureGroupBox.Size = new Size((int)gvr.width + 20, (int)gvr.height + 30);
+                this.currentTextureGroupBox.Size = new Size(gvr.width + 20, gvr.height + 30);
             }
 
             widthLabel.Text  = "Width: " + gvr.width;
@@ -534,8 +529,7 @@ namespace SOAEditor
             pixelFormatLabel.Text = "Pixel format: " + gvr.pixelFormat.ToString();
             typeLabel.Text   = "Type: " + gvr.textureType.ToString();
 
-            Bitmap img = BitmapFileToBitmap(bmp);
-            currentTexture.Image = (Image)img;
+            currentTexture.Image = BitmapFileToBitmap(bmp);
         }
         private void textureTreeView_AfterSelect(object sender, TreeViewEventArgs e)
         {
